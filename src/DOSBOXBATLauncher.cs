@@ -9,7 +9,7 @@ namespace DOSBOXBATLauncher
     {
         static void Main(string[] args)
         {
-            string dosboxBatPath = Environment.CurrentDirectory + @"\DOSBOX.BAT";
+            string dosboxBatPath = Path.Combine(Environment.CurrentDirectory, "DOSBOX.BAT");
 
             if (File.Exists(dosboxBatPath))
             {
@@ -26,7 +26,7 @@ namespace DOSBOXBATLauncher
                 }
                 catch (System.ComponentModel.Win32Exception e)
                 {
-                    using (StreamWriter errorFile = new StreamWriter(Environment.CurrentDirectory + "\\error.log", true))
+                    using (StreamWriter errorFile = new StreamWriter(Path.Combine(Environment.CurrentDirectory, "error.log"), true))
                     {
                         errorFile.WriteLine("Error: " + DateTime.Now.ToString("MM/dd/yyyy, h:mm:ss tt") + " " + e.Message);
                     }
